@@ -1,0 +1,15 @@
+namespace Milavel.Solution.Common.Presentation.Bases
+{
+    partial class CcUIUserControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        #region Component Designer generated code
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+        }
+        #endregion
+    }
+}
