@@ -201,7 +201,7 @@ namespace Milavel.General.ComFramework.Databases {
             }
             else if ( exception is NpgsqlException ) {
                 NpgsqlException e = exception as NpgsqlException;
-                string code = e.Code;
+                string code = (e as PostgresException)?.SqlState;
                 // SQLSTATE 23505 is the PostgreSQL unique_violation code.
                 return CgStringUtil.IsEquals(code, "23505", false);
             }

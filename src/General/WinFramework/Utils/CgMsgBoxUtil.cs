@@ -24,7 +24,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // The title is read from the global provider on every call, so a change to the
             // application name shows up in the next dialog.
             string title = information.ApplicationName;
@@ -45,7 +45,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // The caller's text is shown as given. Only the exception overloads build the fixed
             // termination wording.
             string title = information.ApplicationName;
@@ -62,7 +62,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // The exception is turned into text before the owner overload is reached, so the owner
             // receives only the final string.
             string title = information.ApplicationName;
@@ -83,7 +83,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // The owner is passed through unchanged. A null owner is handled later by choosing the
             // MessageBox.Show overload without a parent.
             string title = information.ApplicationName;
@@ -160,7 +160,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // ShowError differs from ShowApplicationError only in never adding the termination
             // text. The caller's message is shown as given.
             string title = information.ApplicationName;
@@ -177,7 +177,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // The title is fetched here, and the owner is kept for the three-argument overload.
             string title = information.ApplicationName;
 
@@ -224,7 +224,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // The information family uses the same title rule as the error family: the application
             // name from the global provider.
             string title = information.ApplicationName;
@@ -241,7 +241,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // The owner is kept, and only the title is filled in here.
             string title = information.ApplicationName;
 
@@ -287,7 +287,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // Confirmation overloads without a default button use Button1, which is Yes here.
             string title = information.ApplicationName;
 
@@ -305,7 +305,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // The caller's default button is kept. For example, Button2 makes No the default, so
             // pressing Enter does not confirm by accident.
             string title = information.ApplicationName;
@@ -334,7 +334,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // Defaults to Button1 (Yes), the same as the ownerless one-argument form.
             string title = information.ApplicationName;
 
@@ -352,7 +352,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // Only the title is filled in. The owner and the default button come from the caller.
             string title = information.ApplicationName;
 
@@ -388,7 +388,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // The Ex family adds Cancel. Button1 is again Yes by default.
             string title = information.ApplicationName;
 
@@ -406,7 +406,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // Button3 selects Cancel as the default in this three-button box.
             string title = information.ApplicationName;
 
@@ -434,7 +434,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // Title from the provider, default button Yes.
             string title = information.ApplicationName;
 
@@ -452,7 +452,7 @@ namespace Milavel.General.WinFramework.Utils
         {
             ///////////////////////
             // タイトルを取得する
-            CgInformationProvider information = CgInformationManager.Global.Provider;
+            IgInformationProvider information = CgInformationManager.Global.Provider;
             // Only the title is supplied here.
             string title = information.ApplicationName;
 

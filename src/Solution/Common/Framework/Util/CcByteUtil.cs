@@ -16,7 +16,7 @@ namespace Milavel.Solution.Common.Framework.Util
 			return BitConverter.ToUInt32(bytes, offset);
 		}
 
-		public static string ToAsciiString(byte[] bytes, int offset = 0, int count = 0)
+		public static string ToAsciiString(this byte[] bytes, int offset = 0, int count = 0)
 		{
 			// A count of 0 means the whole array, so the offset must be 0 in that case or the
 			// range overruns the array.
@@ -24,13 +24,13 @@ namespace Milavel.Solution.Common.Framework.Util
 			return Encoding.ASCII.GetString(bytes, offset, count);
 		}
 
-		public static int ToAsciiInt(byte[] bytes, int offset = 0, int count = 0)
+		public static int ToAsciiInt(this byte[] bytes, int offset = 0, int count = 0)
 		{
 			// Throws FormatException when the text is not a number.
 			return Convert.ToInt32(ToAsciiString(bytes, offset, count));
 		}
 
-		public static double ToAsciiDouble(byte[] bytes, int offset = 0, int count = 0)
+		public static double ToAsciiDouble(this byte[] bytes, int offset = 0, int count = 0)
 		{
 			return Convert.ToDouble(ToAsciiString(bytes, offset, count));
 		}

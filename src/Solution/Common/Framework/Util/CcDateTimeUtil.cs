@@ -103,7 +103,7 @@ namespace Milavel.Solution.Common.Framework.Util
 		/// <param name="value1"></param>
 		/// <param name="value2"></param>
 		/// <returns>是：true,否：false</returns>		
-		public static bool IsOld(DateTime value1, DateTime value2)
+		public static bool IsOld(this DateTime value1, DateTime value2)
 		{
 			bool ret = true;
 			// Returns true when the two values are equal, so the comparison is value1 <= value2.

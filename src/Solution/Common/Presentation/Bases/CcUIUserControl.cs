@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using Milavel.General.ComFramework.Loggers;
-using Milavel.General.ComFramework.Resources;
 using Milavel.General.ComFramework.Utils;
 using Milavel.General.WinFramework.Bases;
 using Milavel.General.WinFramework.Events;
-using Milavel.General.WinFramework.Forms;
 using Milavel.General.WinFramework.Utils;
 
 using Milavel.Solution.Common.Framework.Definitions;

@@ -6,7 +6,6 @@ using Milavel.General.ComFramework.Files;
 using Milavel.General.ComFramework.Loggers;
 using Milavel.General.WinFramework.Applications.Controllers;
 using Milavel.General.WinFramework.Applications.Informations;
-using Milavel.General.WinFramework.Forms;
 
 using Milavel.Solution.Common.Framework.Definitions;
 

@@ -424,7 +424,7 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
             //記録番号
             _index = 0;
             //データ種別
-            _dataType = EcRecordEntityType.Start;
+            _dataType = EcRecordEntityType.M;
             // デバイス情報
             _deviceInfo = CreateDeviceInfo();
             //デバイス・オプションリスト
@@ -604,9 +604,9 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
                             shockevent = false;
                         }
                         break;
-                    case EcShockEvent.LRfirst:
-                    case EcShockEvent.ROfirst:
-                    case EcShockEvent.ULfirst:
+                    case EcShockEvent.Y:
+                    case EcShockEvent.X:
+                    case EcShockEvent.Z:
                         shockevent = true;
                         break;
                     case EcShockEvent.None:

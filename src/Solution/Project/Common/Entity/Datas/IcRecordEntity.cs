@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Milavel.Solution.Common.Entity.Properties;
 using Milavel.General.ComFramework.Definitions;
 
 

@@ -7,6 +7,11 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains {
     /// </summary>
     public partial class CpListForm : Milavel.Solution.Common.Presentation.Bases.CcUIForm {
         /// <summary>
+        /// 必要なデザイナ変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
         /// 各コンポーネントの初期化
         /// </summary>
         private void InitializeComponent() {
@@ -645,5 +650,54 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains {
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.Panel _pnlTopSpacer;
+        private System.Windows.Forms.StatusStrip _ssMain;
+        private System.Windows.Forms.Panel _pnlLeftSpacer;
+        private System.Windows.Forms.Panel _pnlBottomSpacer;
+        private System.Windows.Forms.Panel _pnlRightSpacer;
+        private System.Windows.Forms.ToolStripStatusLabel _tsslMessage;
+        private System.Windows.Forms.Panel _pnlContainer;
+        private System.Windows.Forms.Panel _pnlBottom;
+        private System.Windows.Forms.Button _btnClose;
+        private System.Windows.Forms.Panel _pnkNo;
+        private System.Windows.Forms.Panel _pnlList;
+        private System.Windows.Forms.Panel _pnlNo;
+        private System.Windows.Forms.DataGridView _dgvRoute;
+        private System.Windows.Forms.TextBox _tbNumber;
+        private System.Windows.Forms.Label _lblNumber;
+        private System.Windows.Forms.Button _btnExport;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colDate;
+        private System.Windows.Forms.DataGridViewButtonColumn _colRoute;
+        private System.Windows.Forms.DataGridViewButtonColumn _colReport;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colGSensor;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colShockEvent;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colAccel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colHandle;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colBrake;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colSpeedOver;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colMaxSpeed;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colDriveTime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpeTime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe01;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe02;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe03;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe04;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe05;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe06;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe07;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe08;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe09;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe10;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe11;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe12;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe13;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe14;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe15;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe16;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe17;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe18;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe19;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _colOpe20;
     }
 }

@@ -5,13 +5,6 @@ using Milavel.General.WinFramework.Utils;
 using Milavel.Solution.Common.Framework.Definitions;
 using Milavel.Solution.Common.Framework.Util;
 using Milavel.Solution.Common.Presentation.Bases;
-using Milavel.Solution.Common.Presentation.Configurations;
-using Milavel.Solution.Common.Presentation.Datas;
-using Milavel.Solution.Common.Presentation.Definitions;
-using Milavel.Solution.Common.Presentation.Mains;
-using Milavel.Solution.Common.Presentation.Util;
-using Milavel.Solution.Common.Presentation.Utils;
-using Milavel.Solution.Common.Presentation.Requests;
 using Milavel.Solution.Project.Common.Entity.Datas;
 
 namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains

@@ -9,7 +9,6 @@ using Milavel.General.WinFramework.Utils;
 using Milavel.Solution.Common.Entity.Bases;
 using Milavel.Solution.Common.Framework.Definitions;
 using Milavel.Solution.Common.Presentation.Bases;
-using Milavel.Solution.Project.Common.Definitions;
 using Milavel.Solution.Project.Common.Entity.Datas;
 
 namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains {

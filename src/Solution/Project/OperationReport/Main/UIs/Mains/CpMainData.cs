@@ -10,8 +10,6 @@ using Milavel.Solution.Common.Framework.Configurations.Operations;
 using Milavel.Solution.Common.Framework.Definitions;
 using Milavel.Solution.Common.Framework.Util;
 using Milavel.Solution.Common.Presentation.Bases;
-using Milavel.Solution.Common.Presentation.Requests;
-using Milavel.Solution.Common.Presentation.Utils;
 using Milavel.Solution.Project.Common.Entity.Datas;
 
 namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains

@@ -1,11 +1,8 @@
 using System;
 using Milavel.General.ComFramework.Files;
 using Milavel.General.ComFramework.Utils;
-using Milavel.Solution.Common.Framework.Codes;
 using Milavel.Solution.Common.Framework.Util;
-using Milavel.Solution.Project.Common.Constant;
 using System.Globalization;
-using Milavel.General.ComFramework.Framework.Constants;
 using Milavel.General.ComFramework.Bases;
 using System.Text.RegularExpressions;
 using Milavel.Solution.Project.Common.Entity.Datas;
@@ -843,8 +840,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
               break;
 
             case EcDataModel.HDR204:
-            case EcDataModel.HDR203:
-            case EcDataModel.HDR103:
+            case EcDataModel.HDR103_203:
               m = Regex.Match(filename, @"^(?<type>\w{4})-(?<year>[0-9]{2})(?<month>[0-9]{2})(?<day>[0-9]{2})-(?<hour>[0-9]{2})(?<minute>[0-9]{2})(?<second>[0-9]{2})-(?<no>[0-9]{6})M.MOV$", RegexOptions.IgnoreCase);
               break;
 

@@ -11,24 +11,11 @@ using System.Transactions;
 using Milavel.General.ComFramework.Files;
 using Milavel.General.ComFramework.Utils;
 using Milavel.General.WinFramework.Bases;
-using Milavel.General.WinFramework.RepositoryServices;
-using Milavel.General.WinFramework.RepositoryServices.ViewParams;
 using Milavel.Solution.Common.Framework.Utils;
 using Milavel.Solution.Common.Framework.Util;
-using Milavel.Solution.Common.Presentation.Forms;
-using Milavel.Solution.Common.Presentation.Utils;
 using Milavel.Solution.Common.Presentation.Bases;
 using Milavel.General.ComFramework.SubClasses.Systems;
 using Milavel.Solution.Project.Common.Entity.Datas;
-using Milavel.Solution.Project.Common.Presentation.Forms.HDR361;
-using Milavel.Solution.Project.Common.Presentation.Forms.HDR362;
-using Milavel.Solution.Project.Common.Presentation.Utils;
-using Milavel.Solution.Project.Common.Presentation.Converters;
-using Milavel.Solution.Project.Common.Presentation.Extensions;
-using Milavel.Solution.Project.Common.Presentation.Utils.HDRCalc;
-using Milavel.Solution.Project.Common.Framework;
-using Milavel.Solution.Project.OperationReport.Main.UIs.Mains.Utils;
-using Milavel.Solution.Project.OperationReport.Main.UIs.Mains.Sales;
 
 namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 {

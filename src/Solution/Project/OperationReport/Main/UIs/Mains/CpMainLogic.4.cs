@@ -3,20 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Milavel.General.ComFramework.Files;
-using Milavel.General.ComFramework.SubClasses.Files;
 using Milavel.General.ComFramework.Utils;
-using Milavel.General.WinFramework.Forms;
 using Milavel.Solution.Common.Framework.Extentions;
 using Milavel.Solution.Common.Framework.Util;
 using Milavel.Solution.Common.Framework.Utils;
 using Milavel.Solution.Common.Presentation.Bases;
-using Milavel.Solution.Project.Common.Entity.Bases;
 using Milavel.Solution.Project.Common.Entity.Datas;
-using Milavel.Solution.Project.Handy.Dvr357.Utils;
-using Milavel.Solution.Project.OperationReport.Main.Utils;
-using Milavel.Solution.Project.OperationReport.Report;
-using Milavel.Solution.Project.OperationReport.Report.Mains.Controls;
-using Milavel.Solution.Project.OperationReport.Report.Mains.Forms;
 
 namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains {
     /// <summary>

@@ -11,7 +11,6 @@ using Milavel.General.ComFramework.Utils;
 using Milavel.Solution.Common.Presentation.Bases;
 using Milavel.Solution.Common.Entity.Datas;
 
-using Milavel.Solution.Common.Framework.Core.Bases;
 using Milavel.Solution.Common.Framework.Utils;
 using Milavel.Solution.Common.Framework.Util;
 using Milavel.Solution.Common.Framework.Definitions;
@@ -204,7 +203,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
                                     break;
                             }
 
-                            // A shock is plotted only when one of the Avoid states is followed by
+                            // A shock is plotted only when one of the X, Y and Z states is followed by
                             // Shock. A bare Shock value adds nothing.
                             switch (option.AccelerationData.ShockEvent)
                             {
@@ -216,9 +215,9 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
                                         isShockEvent = false;
                                     }
                                     break;
-                                case EcShockEvent.AvoidLR:
-                                case EcShockEvent.AvoidUD:
-                                case EcShockEvent.AvoidLRUD:
+                                case EcShockEvent.Y:
+                                case EcShockEvent.Z:
+                                case EcShockEvent.X:
                                     isShockEvent = true;
                                     break;
                                 case EcShockEvent.None:

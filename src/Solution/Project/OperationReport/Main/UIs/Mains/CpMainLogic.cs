@@ -1,22 +1,15 @@
 #region Include
 
 using Milavel.Solution.Project.Common.Entity.Datas;
-using Milavel.Solution.Common.Framework.Datas;
 using Milavel.Solution.Common.Framework.Util;
 using Milavel.Solution.Common.Framework.Utils;
-using Milavel.Solution.Common.Framework.Exceptions;
-using Milavel.Solution.Common.Presentation.Forms;
 using Milavel.Solution.Common.Presentation.Bases;
 
-using Milavel.Solution.Common.Framework.Loggings;
 
 using Milavel.General.ComFramework.Exceptions;
 using Milavel.General.ComFramework.Utils;
 using Milavel.General.ComFramework.Files;
-using Milavel.General.ComFramework.Datas.Records.Interfaces;
 using Milavel.General.ComFramework.SubClasses.Systems;
-using Milavel.General.ComFramework.SubClasses.Timers;
-using Milavel.General.ComFramework.Threads;
 using Milavel.General.WinFramework.Bases;
 
 using System;

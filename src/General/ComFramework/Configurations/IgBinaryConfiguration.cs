@@ -1,0 +1,9 @@
+namespace Milavel.General.ComFramework.Configurations
+{
+  /// <summary>
+  /// Configuration stored as a binary file.
+  /// </summary>
+  public interface IgBinaryConfiguration : IgConfiguration
+  {
+  }
+}

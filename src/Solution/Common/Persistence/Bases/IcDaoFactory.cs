@@ -1,0 +1,9 @@
+namespace Milavel.Solution.Common.Persistence.Bases
+{
+  /// <summary>
+  /// データアクセスオブジェクトファクトリインターフェース
+  /// </summary>
+  public interface IcDaoFactory
+  {
+  }
+}

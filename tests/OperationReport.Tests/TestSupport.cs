@@ -1,0 +1,66 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using Milavel.General.WinFramework.Applications.Informations;
+using Milavel.Solution.Common.Framework.Applications.Informations;
+using Xunit;
+
+// The forms and the framework's Global managers are shared by the whole process: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace OperationReport.Tests
+{
+    /// <summary>
+    /// Joins the parts as the program's Main does before anything reads CcConstUtil.
+    /// </summary>
+    public static class TestSupport
+    {
+        static TestSupport()
+        {
+            CgInformationManager.Global.FactoryType = typeof(CcInformationProviderFactory);
+        }
+
+        public static void Init()
+        {
+        }
+
+        /// <summary>
+        /// Runs the action on a new STA thread with its own message loop, and rethrows what it threw.
+        /// </summary>
+        public static void RunSta(Action action)
+        {
+            Init();
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try { action(); }
+                catch (Exception e) { error = e; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the UI thread did not finish");
+            if (error != null) throw new Exception("UI thread failed", error);
+        }
+
+        /// <summary>
+        /// Calls the action once, on the message loop, as soon as a form of type T is shown.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is T && form.Visible)
+                    {
+                        Application.Idle -= idle;
+                        action((T)form);
+                        return;
+                    }
+                }
+            };
+            Application.Idle += idle;
+        }
+    }
+}
