@@ -1,7 +1,9 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using Milavel.General.ComFramework.Configurations;
 using Milavel.General.WinFramework.Applications.Informations;
+using Milavel.Solution.Common.Framework.Applications.Controllers;
 using Milavel.Solution.Common.Framework.Applications.Informations;
 using Xunit;
 
@@ -20,8 +22,15 @@ namespace OperationReport.Tests
             CgInformationManager.Global.FactoryType = typeof(CcInformationProviderFactory);
         }
 
+        /// <summary>
+        /// Registers and loads the configurations as the program's start does, when nothing has yet.
+        /// </summary>
         public static void Init()
         {
+            if (CgConfigurationManager.Global["OPERATION_CONFIGURATION_KEY"] == null)
+            {
+                new CcInitializer().InitializeBegin(null, new CcRegister());
+            }
         }
 
         /// <summary>

@@ -542,6 +542,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
       {
         data.Start = start;
         data.End = end;
+        data.DataModel = dataModel;
       }
       return ret;
     }
@@ -839,6 +840,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
               m = Regex.Match(filename, @"^(?<type>\w{3})-(?<year>[0-9]{2})(?<month>[0-9]{2})(?<day>[0-9]{2})-(?<hour>[0-9]{2})(?<minute>[0-9]{2})(?<second>[0-9]{2})-(?<no>[0-9]{6})M.MOV$", RegexOptions.IgnoreCase);
               break;
 
+            case EcDataModel.HDR852:
             case EcDataModel.HDR204:
             case EcDataModel.HDR103_203:
               m = Regex.Match(filename, @"^(?<type>\w{4})-(?<year>[0-9]{2})(?<month>[0-9]{2})(?<day>[0-9]{2})-(?<hour>[0-9]{2})(?<minute>[0-9]{2})(?<second>[0-9]{2})-(?<no>[0-9]{6})M.MOV$", RegexOptions.IgnoreCase);

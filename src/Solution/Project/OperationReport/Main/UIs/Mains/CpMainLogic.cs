@@ -488,8 +488,8 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 				viewer = this.GetRecordsPeriodHdr301_701(data, directory);
 				if(viewer)
 				{
-					// The two viewer detectors set DataModel and FolderType themselves. The tree
-					// detectors only set dates, so the model is assigned here.
+					// The two viewer detectors and the HDR361/362 detector set DataModel themselves. The
+					// other tree detectors only set dates, so the model is assigned here.
 					data.DataModel = EcDataModel.HDR301_701;
 					ret = false;
 				}
@@ -501,7 +501,6 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 				viewer = this.GetRecordsPeriodHdr361_362(data, directory);
 				if(viewer)
 				{
-					data.DataModel = EcDataModel.HDR361;
 					ret = false;
 				}
 			}
