@@ -34,7 +34,8 @@ namespace OperationReport.Tests
             var manager = CgConfigurationManager.Global;
             File.Delete(CcConstUtil.OPERATION_CONFIGURATION_PATH);
             File.Delete(CcConstUtil.COMMON_CONFIGURATION_PATH);
-            manager.LoadAll();
+            manager.RemoveAll();
+            TestSupport.Init();
             var operation = (IcOperationConfiguration)manager[OPERATION];
             var common = (IcCommonConfiguration)manager[COMMON];
             Assert.True(operation.DirectorySection.ImportTypeDrive);

@@ -52,7 +52,26 @@ namespace OperationReport.Tests
         }
 
         /// <summary>
-        /// Calls the action once, on the message loop, as soon as a form of type T is shown.
+        /// A private control or field of a form, as its designer code named it.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            var field = owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return (T)field.GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs a private event handler of a form, as the control it is wired to would.
+        /// </summary>
+        public static void Raise(object owner, string handler, object sender, EventArgs e)
+        {
+            owner.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(owner, new[] { sender, e });
+        }
+
+        /// <summary>
+        /// Calls the action once, on the message loop, after a form of type T has been shown (a
+        /// moment after it turns visible, so that its Load and Shown handlers have run).
         /// </summary>
         public static void WhenShown<T>(Action<T> action) where T : Form
         {
@@ -64,7 +83,9 @@ namespace OperationReport.Tests
                     if (form is T && form.Visible)
                     {
                         Application.Idle -= idle;
-                        action((T)form);
+                        var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                        timer.Tick += (ts, te) => { timer.Dispose(); action((T)form); };
+                        timer.Start();
                         return;
                     }
                 }

@@ -505,6 +505,9 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 
                 case "_btnNumberDelete":
 
+                    // フォームデータを取得
+                    GetFormData();
+
                     bool DriveRda = true;
 
                     IcDriverEntity driver = new CcDriverEntity
@@ -659,7 +662,8 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
                 #region 終了
                 case "_btnClose":
                     // The settings are saved only when this button or F12 is used; closing the
-                    // window another way skips SaveConfig.
+                    // window another way skips SaveConfig. The controls' values are taken first.
+                    GetFormData();
                     UIData.SaveConfig();
                     Close();
                     break;
