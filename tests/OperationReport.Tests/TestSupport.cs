@@ -33,22 +33,66 @@ namespace OperationReport.Tests
             }
         }
 
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> UI_QUEUE =
+            new System.Collections.Concurrent.BlockingCollection<Action>();
+
         /// <summary>
-        /// Runs the action on a new STA thread with its own message loop, and rethrows what it threw.
+        /// Runs the action on the tests' one STA thread, where every form of the process runs
+        /// (Mono's Windows Forms posts to the first UI thread), and rethrows what it threw.
         /// </summary>
         public static void RunSta(Action action)
         {
             Init();
+            lock (UI_QUEUE)
+            {
+                if (UI_THREAD == null)
+                {
+                    UI_THREAD = new Thread(() => { foreach (Action item in UI_QUEUE.GetConsumingEnumerable()) item(); });
+                    UI_THREAD.SetApartmentState(ApartmentState.STA);
+                    UI_THREAD.IsBackground = true;
+                    UI_THREAD.Start();
+                }
+            }
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            UI_QUEUE.Add(() =>
             {
                 try { action(); }
                 catch (Exception e) { error = e; }
+                finally { done.Set(); }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the UI thread did not finish");
+            Assert.True(done.Wait(TimeSpan.FromMinutes(2)), "the UI thread did not finish");
             if (error != null) throw new Exception("UI thread failed", error);
+        }
+
+        private static Thread UI_THREAD;
+
+        /// <summary>
+        /// Closes every message box as soon as it shows, and keeps its text; dispose to stop.
+        /// </summary>
+        public static IDisposable CloseMessageBoxes(System.Collections.Generic.List<string> texts)
+        {
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name == "MessageBoxForm" && form.Visible && !form.Disposing && !form.IsDisposed && !texts.Contains(form.GetHashCode() + ""))
+                    {
+                        texts.Add(form.GetHashCode() + "");
+                        texts.Add(Field<string>(form, "msgbox_text"));
+                        form.BeginInvoke((Action)form.Close);
+                    }
+                }
+            };
+            Application.Idle += idle;
+            return new Unhook(() => Application.Idle -= idle);
+        }
+
+        private class Unhook : IDisposable
+        {
+            private readonly Action _action;
+            public Unhook(Action action) { _action = action; }
+            public void Dispose() { _action(); }
         }
 
         /// <summary>
