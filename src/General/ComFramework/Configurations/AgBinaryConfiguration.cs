@@ -107,9 +107,7 @@ namespace Milavel.General.ComFramework.Configurations {
         // private 메서드 - 설정 파일 리더를 해제함
         private void DisposeBinaryReader() {
             if ( CgInstanceUtil.IsAlived(_binaryReader) ) {
-                // This closes the writer, not the reader, before disposing the reader. The writer
-                // is then closed again in DisposeBinaryWriter.
-                _binaryWriter.Close();
+                _binaryReader.Close();
                 _binaryReader.Dispose();
             }
             _binaryReader = null;
