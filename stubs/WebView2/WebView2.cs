@@ -107,7 +107,7 @@ namespace Microsoft.Web.WebView2.WinForms
     /// <summary>The browser control: shows the text of the document it was given.</summary>
     public class WebView2 : Control, ISupportInitialize
     {
-        private readonly TextBox _text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
+        private readonly TextBox _text = new TextBox { Multiline = true, AutoSize = false, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill };
 
         public WebView2()
         {
@@ -133,9 +133,15 @@ namespace Microsoft.Web.WebView2.WinForms
             return Task.FromResult(0);
         }
 
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            _text.Bounds = ClientRectangle;
+        }
+
         internal void ShowDocument(string document)
         {
-            _text.Text = document;
+            _text.Text = document.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
         }
 
         public void BeginInit() { }

@@ -132,26 +132,30 @@ namespace OperationReport.Tests
         }
 
         [Fact]
-        public void DailyReportRestoresItsTemplateAndEndsInItsOwnMessageWithoutExcel()
+        public void ReportsRestoreTheTemplateAndEndInTheirOwnMessagesWithoutExcel()
         {
             string export = NewFolder();
             File.Delete(CcConstUtil.EXCEL_DAILY_TEMP_PATH);
             var messages = new List<string>();
+            string daily = null;
 
             AnalyseFromTheStart(export, list =>
             {
                 using (TestSupport.CloseMessageBoxes(messages))
                 {
                     ClickCell(list, "_colReport", 1);
+                    daily = messages.Last();
+                    TestSupport.Raise(list, "_btn_Click", TestSupport.Field<Button>(list, "_btnExport"), EventArgs.Empty);
                 }
             });
 
-            Assert.Equal(Milavel_Template(), File.ReadAllBytes(CcConstUtil.EXCEL_DAILY_TEMP_PATH));
+            Assert.Equal(TemplateDairy(), File.ReadAllBytes(CcConstUtil.EXCEL_DAILY_TEMP_PATH));
             Assert.True(Directory.Exists(Path.Combine(export, "会社A", "本社", "001_山田", "240315_240316")));
-            Assert.Equal("日報の出力に失敗しました。\n\r", messages.Last());
+            Assert.Equal("日報の出力に失敗しました。\n\r", daily);
+            Assert.Equal("レポートの出力に失敗しました。\n\r", messages.Last());
         }
 
-        private static byte[] Milavel_Template()
+        private static byte[] TemplateDairy()
         {
             var resources = new System.Resources.ResourceManager("Milavel.Solution.Project.OperationReport.Main.Properties.Resources", typeof(CpProgram).Assembly);
             return (byte[])resources.GetObject("TemplateDairy");
