@@ -1,6 +1,5 @@
 using System;
-using System.ComponentModel;
-using System.Reflection;
+using System.Windows.Forms;
 using Milavel.General.ComFramework.SubClasses.Systems;
 
 namespace Milavel.General.ComFramework.Utils
@@ -37,10 +36,9 @@ namespace Milavel.General.ComFramework.Utils
         return !((IgDisposable)target).IsDisposed;
       }
 
-      PropertyInfo isDisposed = target.GetType().GetProperty("IsDisposed", typeof(bool));
-      if (target is Component && isDisposed != null)
+      if (target is Control)
       {
-        return !(bool)isDisposed.GetValue(target, null);
+        return !((Control)target).IsDisposed;
       }
 
       return true;
