@@ -68,12 +68,13 @@ namespace OperationReport.Tests
         }
 
         [Fact]
-        public void SQLiteRoundTripThroughTheStandIn()
+        public void SQLiteAndSqlServerCompactRoundTripThroughTheirStandIns()
         {
-            string file = Path.Combine(Recordings.NewFolder(), "test.db");
-            Exception duplicate = RoundTrip(EgDbKind.SqLite, "Data Source=" + file);
-            Assert.NotNull(duplicate);
-            Assert.True(File.Exists(file));
+            string folder = Recordings.NewFolder();
+            Assert.NotNull(RoundTrip(EgDbKind.SqLite, "Data Source=" + Path.Combine(folder, "test.db")));
+            Assert.NotNull(RoundTrip(EgDbKind.SqlServerCompact, "Data Source=" + Path.Combine(folder, "test.sdf")));
+            Assert.True(File.Exists(Path.Combine(folder, "test.db")));
+            Assert.True(File.Exists(Path.Combine(folder, "test.sdf")));
         }
 
         /// <summary>The kind and connection come from Common.config, as the program's start registers them.</summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -27,7 +26,7 @@ namespace OperationReport.Tests
             Assert.Equal("07:08", CgDateTimeUtil.ToString(time, EgDateTimeFormat.HH6MM));
             Assert.Equal("26:05", CgDateTimeUtil.ToString(new TimeSpan(1, 2, 5, 30), EgTimeSpanFormat.HH6MM));
             // The list form parses its date column back.
-            Assert.Equal(time.Date, DateTime.Parse(CgDateTimeUtil.ToString(time, EgDateTimeFormat.YYYY2MM2DD), new CultureInfo("ja-JP")));
+            Assert.Equal(time.Date, DateTime.Parse(CgDateTimeUtil.ToString(time, EgDateTimeFormat.YYYY2MM2DD)));
         }
 
         [Fact]

@@ -1,9 +1,11 @@
 using System;
+using System.Globalization;
 
 namespace Milavel.General.ComFramework.Utils
 {
   /// <summary>
-  /// Date and time to text by the formats of EgDateTimeFormat and EgTimeSpanFormat.
+  /// Date and time to text by the formats of EgDateTimeFormat and EgTimeSpanFormat, with the
+  /// separators the format names, whatever the culture.
   /// </summary>
   public static class CgDateTimeUtil
   {
@@ -14,15 +16,15 @@ namespace Milavel.General.ComFramework.Utils
       switch (format)
       {
         case EgDateTimeFormat.YYMMDD:
-          return value.ToString("yyMMdd");
+          return value.ToString("yyMMdd", CultureInfo.InvariantCulture);
         case EgDateTimeFormat.YYYY2MM2DD:
-          return value.ToString("yyyy-MM-dd");
+          return value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         case EgDateTimeFormat.YYYY1MM1DD_24HH6MM6SS:
-          return value.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+          return value.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
         case EgDateTimeFormat.YYYY2MM2DD_24HH6MM6SS:
-          return value.ToString("yyyy-MM-dd HH:mm:ss");
+          return value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         case EgDateTimeFormat.HH6MM:
-          return value.ToString("HH:mm");
+          return value.ToString("HH:mm", CultureInfo.InvariantCulture);
         default:
           CgDebugUtil.WriteUnhandledCase("CgDateTimeUtil", "ToString(DateTime)", format);
           return value.ToString();
