@@ -98,13 +98,13 @@ namespace OperationReport.Tests
                     routes = TestSupport.Field<DataGridView>(route, "_dgvRoute").Rows.Cast<DataGridViewRow>()
                         .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
                     page = TestSupport.Field<Microsoft.Web.WebView2.WinForms.WebView2>(route, "_wvRoute").CoreWebView2.DocumentText;
-                    using (TestSupport.CloseMessageBoxes(messages))
-                    {
-                        TestSupport.Raise(route, "_btn_Click", TestSupport.Field<Button>(route, "_btnHardCopy"), EventArgs.Empty);
-                    }
+                    TestSupport.Raise(route, "_btn_Click", TestSupport.Field<Button>(route, "_btnHardCopy"), EventArgs.Empty);
                     route.Close();
                 });
-                ClickCell(list, "_colRoute", 0);
+                using (TestSupport.CloseMessageBoxes(messages))
+                {
+                    ClickCell(list, "_colRoute", 0);
+                }
             });
 
             // Newest day first: date, G-sensor, shock, accel, handle, brake, speed-over, max speed, minutes, routes.
