@@ -80,6 +80,7 @@ namespace OperationReport.Tests
         /// <summary>The kind and connection come from Common.config, as the program's start registers them.</summary>
         private static bool CanConnectWith(string kind, string connection)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(CcConstUtil.COMMON_CONFIGURATION_PATH));
             File.WriteAllText(CcConstUtil.COMMON_CONFIGURATION_PATH,
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><Configuration><DatabaseSection>"
                 + "<Item key=\"Kind\" value=\"" + kind + "\" /><Item key=\"Connection\" value=\"" + connection + "\" />"

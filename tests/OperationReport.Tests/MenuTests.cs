@@ -77,22 +77,12 @@ namespace OperationReport.Tests
             Assert.True(mainShown);
         }
 
-        /// <summary>Starts the program and hands its main form to the action once it is shown.</summary>
-        private static void Start(Action<CpMainForm> action)
-        {
-            TestSupport.RunSta(() =>
-            {
-                TestSupport.WhenShown(action);
-                CpProgram.Main();
-            });
-        }
-
         [Fact]
         public void SettingsSavedByF12AreThereAtTheNextStart()
         {
             string import = Recordings.NewFolder();
             string export = Recordings.NewFolder();
-            Start(form =>
+            TestSupport.Start(form =>
             {
                 TestSupport.Field<RadioButton>(form, "_rbImportDirectory").Checked = true;
                 TestSupport.Field<TextBox>(form, "_tbImportDirectory").Text = import;
@@ -102,7 +92,7 @@ namespace OperationReport.Tests
 
             bool fromDrive = true;
             string importShown = null, exportShown = null;
-            Start(form =>
+            TestSupport.Start(form =>
             {
                 fromDrive = TestSupport.Field<RadioButton>(form, "_rbImportDrive").Checked;
                 importShown = TestSupport.Field<TextBox>(form, "_tbImportDirectory").Text;
@@ -148,7 +138,7 @@ namespace OperationReport.Tests
             File.WriteAllText(Path.Combine(office, "001_山田_削除済み", "old.xlsx"), "old");
             string[] numbers = null;
 
-            Start(form =>
+            TestSupport.Start(form =>
             {
                 TestSupport.Field<TextBox>(form, "_tbExportDirectory").Text = root;
                 TestSupport.Field<ComboBox>(form, "_cmbCompany").Text = "会社A";

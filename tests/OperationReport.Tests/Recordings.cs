@@ -94,7 +94,7 @@ namespace OperationReport.Tests
             File.WriteAllBytes(path, new byte[0]);
         }
 
-        /// <summary>Samples every second from start; speed 40 km/h, with the given event flags set on some.</summary>
+        /// <summary>Samples msecStep apart from start, one a second; speed 40 km/h, no events.</summary>
         public static List<Sample> Drive(DateTime start, int count, int msecStep = 1000)
         {
             return Enumerable.Range(0, count).Select(i => new Sample(start.AddSeconds(i), i * msecStep, 40)).ToList();

@@ -46,26 +46,22 @@ namespace OperationReport.Tests
         private static void AnalyseFromTheStart(string export, Action<CpListForm> onList)
         {
             string import = TwoDays();
-            TestSupport.RunSta(() =>
+            TestSupport.Start(form =>
             {
-                TestSupport.WhenShown<CpMainForm>(form =>
+                TestSupport.Field<RadioButton>(form, "_rbImportDirectory").Checked = true;
+                TestSupport.Field<TextBox>(form, "_tbImportDirectory").Text = import;
+                TestSupport.Field<TextBox>(form, "_tbExportDirectory").Text = export;
+                TestSupport.Field<ComboBox>(form, "_cmbCompany").Text = "会社A";
+                TestSupport.Field<ComboBox>(form, "_cmbOffice").Text = "本社";
+                TestSupport.Field<ComboBox>(form, "_cmbNumber").Text = "001";
+                TestSupport.Field<TextBox>(form, "_tbDriver").Text = "山田";
+                TestSupport.WhenShown<CpListForm>(list =>
                 {
-                    TestSupport.Field<RadioButton>(form, "_rbImportDirectory").Checked = true;
-                    TestSupport.Field<TextBox>(form, "_tbImportDirectory").Text = import;
-                    TestSupport.Field<TextBox>(form, "_tbExportDirectory").Text = export;
-                    TestSupport.Field<ComboBox>(form, "_cmbCompany").Text = "会社A";
-                    TestSupport.Field<ComboBox>(form, "_cmbOffice").Text = "本社";
-                    TestSupport.Field<ComboBox>(form, "_cmbNumber").Text = "001";
-                    TestSupport.Field<TextBox>(form, "_tbDriver").Text = "山田";
-                    TestSupport.WhenShown<CpListForm>(list =>
-                    {
-                        onList(list);
-                        TestSupport.Raise(list, "CpListForm_KeyDown", list, new KeyEventArgs(Keys.F12));
-                    });
-                    TestSupport.Raise(form, "CpMainForm_KeyDown", form, new KeyEventArgs(Keys.F10));
-                    form.Close();
+                    onList(list);
+                    TestSupport.Raise(list, "CpListForm_KeyDown", list, new KeyEventArgs(Keys.F12));
                 });
-                CpProgram.Main();
+                TestSupport.Raise(form, "CpMainForm_KeyDown", form, new KeyEventArgs(Keys.F10));
+                form.Close();
             });
         }
 

@@ -2,7 +2,6 @@ using System.IO;
 using System.Windows.Forms;
 using Milavel.General.ComFramework.Configurations;
 using Milavel.Solution.Common.Framework.Definitions;
-using Milavel.Solution.Project.OperationReport.Main;
 using Milavel.Solution.Project.OperationReport.Main.UIs.Mains;
 using Xunit;
 
@@ -23,15 +22,11 @@ namespace OperationReport.Tests
             bool shown = false;
             bool registered = false;
 
-            TestSupport.RunSta(() =>
+            TestSupport.Start(form =>
             {
-                TestSupport.WhenShown<CpMainForm>(form =>
-                {
-                    shown = true;
-                    registered = CgConfigurationManager.Global["OPERATION_CONFIGURATION_KEY"] != null;
-                    form.Close();
-                });
-                CpProgram.Main();
+                shown = true;
+                registered = CgConfigurationManager.Global["OPERATION_CONFIGURATION_KEY"] != null;
+                form.Close();
             });
 
             Assert.True(shown);

@@ -67,6 +67,16 @@ namespace OperationReport.Tests
 
         private static Thread UI_THREAD;
 
+        /// <summary>Starts the program and hands its main form to the action once it is shown.</summary>
+        public static void Start(Action<Milavel.Solution.Project.OperationReport.Main.UIs.Mains.CpMainForm> action)
+        {
+            RunSta(() =>
+            {
+                WhenShown(action);
+                Milavel.Solution.Project.OperationReport.Main.CpProgram.Main();
+            });
+        }
+
         /// <summary>
         /// Closes every message box as soon as it shows, and keeps its text; dispose to stop.
         /// </summary>
