@@ -1,6 +1,8 @@
 // Stand-in for System.Management (WMI; Mono throws NotImplementedException there). It answers the
 // one query form CcDriveUtil sends, "select * from Win32_LogicalDisk [where DriveType=N]", from the
-// machine's real drives (System.IO.DriveInfo, whose DriveType numbers are WMI's).
+// machine's real drives (System.IO.DriveInfo, whose DriveType numbers are WMI's). A memory card is a
+// device these machines lack, so folders named in the environment variable REMOVABLE_DRIVES (paths
+// separated by ':') are answered as removable disks (DriveType 2) too, with the folder path as DeviceID.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -42,13 +44,16 @@ namespace System.Management
                 throw new NotSupportedException("Only Win32_LogicalDisk by DriveType can be queried: " + _query.QueryString);
             }
 
-            IEnumerable<DriveInfo> drives = DriveInfo.GetDrives();
+            IEnumerable<ManagementObject> drives = DriveInfo.GetDrives().Select(drive => new ManagementObject(drive.Name, (uint)drive.DriveType));
+            string folders = Environment.GetEnvironmentVariable("REMOVABLE_DRIVES") ?? "";
+            drives = drives.Concat(folders.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(folder => new ManagementObject(folder, (uint)DriveType.Removable)));
             if (match.Groups[2].Success)
             {
-                int driveType = int.Parse(match.Groups[2].Value);
-                drives = drives.Where(drive => (int)drive.DriveType == driveType);
+                uint driveType = uint.Parse(match.Groups[2].Value);
+                drives = drives.Where(drive => (uint)drive["DriveType"] == driveType);
             }
-            return new ManagementObjectCollection(drives.Select(drive => new ManagementObject(drive)).ToList());
+            return new ManagementObjectCollection(drives.ToList());
         }
     }
 
@@ -73,13 +78,13 @@ namespace System.Management
     {
         private readonly Dictionary<string, object> _properties;
 
-        internal ManagementObject(DriveInfo drive)
+        internal ManagementObject(string driveName, uint driveType)
         {
-            string name = drive.Name.TrimEnd('\\');
+            string name = driveName.TrimEnd('\\');
             _properties = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)
             {
-                { "DeviceID", name.Length == 0 ? drive.Name : name },
-                { "DriveType", (uint)drive.DriveType },
+                { "DeviceID", name.Length == 0 ? driveName : name },
+                { "DriveType", driveType },
             };
         }
 

@@ -105,6 +105,64 @@ namespace OperationReport.Tests
             File.Delete(CcConstUtil.OPERATION_CONFIGURATION_PATH);
         }
 
+        [Fact]
+        public void DriveModeReadsTheRemovableDriveAndSelectsItAgainAtTheNextStart()
+        {
+            string card = ReportTests.TwoDays();
+            string export = Recordings.NewFolder();
+            string[] drives = null;
+            DateTime first = default(DateTime), last = default(DateTime);
+            int days = 0;
+            Environment.SetEnvironmentVariable("REMOVABLE_DRIVES", card);
+            try
+            {
+                TestSupport.Start(form =>
+                {
+                    TestSupport.Field<RadioButton>(form, "_rbImportDrive").Checked = true;
+                    TestSupport.Raise(form, "_btn_Click", TestSupport.Field<Button>(form, "_btnDriveRefresh"), EventArgs.Empty);
+                    var combo = TestSupport.Field<ComboBox>(form, "_cmbDrive");
+                    drives = combo.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    combo.SelectedItem = card;
+                    TestSupport.Raise(form, "_cmb_DropDownClosed", combo, EventArgs.Empty);
+                    first = TestSupport.Field<DateTimePicker>(form, "_dtpStartPeriod").Value;
+                    last = TestSupport.Field<DateTimePicker>(form, "_dtpEndPeriod").Value;
+                    TestSupport.Field<TextBox>(form, "_tbExportDirectory").Text = export;
+                    TestSupport.Field<ComboBox>(form, "_cmbCompany").Text = "会社A";
+                    TestSupport.Field<ComboBox>(form, "_cmbOffice").Text = "本社";
+                    TestSupport.Field<ComboBox>(form, "_cmbNumber").Text = "001";
+                    TestSupport.Field<TextBox>(form, "_tbDriver").Text = "山田";
+                    TestSupport.WhenShown<CpListForm>(list =>
+                    {
+                        days = TestSupport.Field<DataGridView>(list, "_dgvRoute").Rows.Count;
+                        TestSupport.Raise(list, "CpListForm_KeyDown", list, new KeyEventArgs(Keys.F12));
+                    });
+                    TestSupport.Raise(form, "CpMainForm_KeyDown", form, new KeyEventArgs(Keys.F10));
+                    TestSupport.Raise(form, "_btn_Click", TestSupport.Field<Button>(form, "_btnClose"), EventArgs.Empty);
+                });
+
+                bool fromDrive = false;
+                string drive = null;
+                TestSupport.Start(form =>
+                {
+                    fromDrive = TestSupport.Field<RadioButton>(form, "_rbImportDrive").Checked;
+                    drive = TestSupport.Field<ComboBox>(form, "_cmbDrive").Text;
+                    form.Close();
+                });
+
+                Assert.Contains(card, drives);
+                Assert.Equal(new DateTime(2024, 3, 15), first.Date);
+                Assert.Equal(new DateTime(2024, 3, 16), last.Date);
+                Assert.Equal(2, days);
+                Assert.True(fromDrive);
+                Assert.Equal(card, drive);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("REMOVABLE_DRIVES", null);
+                File.Delete(CcConstUtil.OPERATION_CONFIGURATION_PATH);
+            }
+        }
+
         /// <summary>An export folder with two drivers, a deleted one and names that are not drivers.</summary>
         private static string ExportTree()
         {

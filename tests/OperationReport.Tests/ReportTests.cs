@@ -24,7 +24,7 @@ namespace OperationReport.Tests
         }
 
         /// <summary>Two days of HDR852 recordings; the second day has two routes.</summary>
-        private static string TwoDays()
+        internal static string TwoDays()
         {
             string root = NewFolder();
             var days = new[] { new DateTime(2024, 3, 15, 8, 0, 0), new DateTime(2024, 3, 16, 9, 0, 0), new DateTime(2024, 3, 16, 13, 30, 0) };
