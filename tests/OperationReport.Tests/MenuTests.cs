@@ -126,17 +126,7 @@ namespace OperationReport.Tests
                     TestSupport.Raise(form, "_cmb_DropDownClosed", combo, EventArgs.Empty);
                     first = TestSupport.Field<DateTimePicker>(form, "_dtpStartPeriod").Value;
                     last = TestSupport.Field<DateTimePicker>(form, "_dtpEndPeriod").Value;
-                    TestSupport.Field<TextBox>(form, "_tbExportDirectory").Text = export;
-                    TestSupport.Field<ComboBox>(form, "_cmbCompany").Text = "会社A";
-                    TestSupport.Field<ComboBox>(form, "_cmbOffice").Text = "本社";
-                    TestSupport.Field<ComboBox>(form, "_cmbNumber").Text = "001";
-                    TestSupport.Field<TextBox>(form, "_tbDriver").Text = "山田";
-                    TestSupport.WhenShown<CpListForm>(list =>
-                    {
-                        days = TestSupport.Field<DataGridView>(list, "_dgvRoute").Rows.Count;
-                        TestSupport.Raise(list, "CpListForm_KeyDown", list, new KeyEventArgs(Keys.F12));
-                    });
-                    TestSupport.Raise(form, "CpMainForm_KeyDown", form, new KeyEventArgs(Keys.F10));
+                    ReportTests.Analyse(form, export, list => days = TestSupport.Field<DataGridView>(list, "_dgvRoute").Rows.Count);
                     TestSupport.Raise(form, "_btn_Click", TestSupport.Field<Button>(form, "_btnClose"), EventArgs.Empty);
                 });
 

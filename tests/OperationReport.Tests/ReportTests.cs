@@ -50,19 +50,28 @@ namespace OperationReport.Tests
             {
                 TestSupport.Field<RadioButton>(form, "_rbImportDirectory").Checked = true;
                 TestSupport.Field<TextBox>(form, "_tbImportDirectory").Text = import;
-                TestSupport.Field<TextBox>(form, "_tbExportDirectory").Text = export;
-                TestSupport.Field<ComboBox>(form, "_cmbCompany").Text = "会社A";
-                TestSupport.Field<ComboBox>(form, "_cmbOffice").Text = "本社";
-                TestSupport.Field<ComboBox>(form, "_cmbNumber").Text = "001";
-                TestSupport.Field<TextBox>(form, "_tbDriver").Text = "山田";
-                TestSupport.WhenShown<CpListForm>(list =>
-                {
-                    onList(list);
-                    TestSupport.Raise(list, "CpListForm_KeyDown", list, new KeyEventArgs(Keys.F12));
-                });
-                TestSupport.Raise(form, "CpMainForm_KeyDown", form, new KeyEventArgs(Keys.F10));
+                Analyse(form, export, onList);
                 form.Close();
             });
+        }
+
+        /// <summary>
+        /// Fills in the export folder and the driver, presses F10 and hands the list form to the
+        /// action; F12 closes the list.
+        /// </summary>
+        internal static void Analyse(CpMainForm form, string export, Action<CpListForm> onList)
+        {
+            TestSupport.Field<TextBox>(form, "_tbExportDirectory").Text = export;
+            TestSupport.Field<ComboBox>(form, "_cmbCompany").Text = "会社A";
+            TestSupport.Field<ComboBox>(form, "_cmbOffice").Text = "本社";
+            TestSupport.Field<ComboBox>(form, "_cmbNumber").Text = "001";
+            TestSupport.Field<TextBox>(form, "_tbDriver").Text = "山田";
+            TestSupport.WhenShown<CpListForm>(list =>
+            {
+                onList(list);
+                TestSupport.Raise(list, "CpListForm_KeyDown", list, new KeyEventArgs(Keys.F12));
+            });
+            TestSupport.Raise(form, "CpMainForm_KeyDown", form, new KeyEventArgs(Keys.F10));
         }
 
         /// <summary>Clicks a cell of the list's grid, as the mouse does: the row is selected first.</summary>
