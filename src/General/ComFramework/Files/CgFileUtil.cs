@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using System.Web;
 using Milavel.General.ComFramework.Utils;
 using Milavel.General.ComFramework.Files.Texts;
 
@@ -606,14 +605,14 @@ namespace Milavel.General.ComFramework.Files
 				Uri uri3 = uri1.MakeRelativeUri(uri2);
 				// MakeRelativeUri percent-escapes characters such as spaces, so the result is
 				// decoded back into a plain file path.
-				result = HttpUtility.UrlDecode(uri3.ToString());
+				result = Uri.UnescapeDataString(uri3.ToString());
 				result = result.Replace('/', '\\');
 
 				// If the two paths share no root (e.g. different drives), the result stays an
-				// absolute file URI and only the "file:" prefix is removed.
-				if (result.IndexOf("file:") == 0)
+				// absolute file URI and its local path is returned.
+				if (uri3.IsAbsoluteUri)
 				{
-					result = result.Replace("file:", "");
+					result = uri3.LocalPath;
 				}
 			}
 			catch (Exception)
