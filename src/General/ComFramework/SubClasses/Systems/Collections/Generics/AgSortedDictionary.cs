@@ -162,7 +162,7 @@ namespace Milavel.General.ComFramework.SubClasses.Systems.Collections.Generics
         /// <returns>正常終了した場合はtrue,それ以外はfalse。</returns>
         public virtual Boolean Remove(KeyValuePair<TKey, TValue> item)
         {
-            return _sortedDictionary.Remove(item.Key);
+            return ((ICollection<KeyValuePair<TKey, TValue>>)_sortedDictionary).Remove(item);
         }
         /// <summary>
         /// specified キーの項目を削除するメソッド。
@@ -212,7 +212,7 @@ namespace Milavel.General.ComFramework.SubClasses.Systems.Collections.Generics
         public virtual Boolean Contains(KeyValuePair<TKey, TValue> item)
         {
             Boolean isKeyFound = _sortedDictionary.ContainsKey(item.Key);
-            Boolean isValueFound = _sortedDictionary.ContainsValue(item.Value);
+            Boolean isValueFound = isKeyFound && EqualityComparer<TValue>.Default.Equals(_sortedDictionary[item.Key], item.Value);
             return isKeyFound & isValueFound;
         }
         /// <summary>
