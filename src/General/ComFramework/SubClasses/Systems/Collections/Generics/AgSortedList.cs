@@ -160,7 +160,7 @@ namespace Milavel.General.ComFramework.SubClasses.Systems.Collections.Generics
         /// <returns>正常終了した場合はtrue,それ以外はfalse。</returns>
         public virtual Boolean Remove(KeyValuePair<TKey, TValue> item)
         {
-            return _sortedList.Remove(item.Key);
+            return ((ICollection<KeyValuePair<TKey, TValue>>)_sortedList).Remove(item);
         }
         /// <summary>
         /// specified キーの項目を削除するメソッド。
@@ -209,7 +209,7 @@ namespace Milavel.General.ComFramework.SubClasses.Systems.Collections.Generics
         public virtual Boolean Contains(KeyValuePair<TKey, TValue> item)
         {
             Boolean isKeyFound = _sortedList.ContainsKey(item.Key);
-            Boolean isValueFound = _sortedList.ContainsValue(item.Value);
+            Boolean isValueFound = isKeyFound && EqualityComparer<TValue>.Default.Equals(_sortedList[item.Key], item.Value);
             return isKeyFound & isValueFound;
         }
         /// <summary>
