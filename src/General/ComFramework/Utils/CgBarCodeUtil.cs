@@ -41,6 +41,7 @@ namespace Milavel.General.ComFramework.Utils {
 						('0' <= c && c <= '9') ||
 						c == '-' ||
 						c == '.' ||
+						c == ' ' ||
 						c == '$' ||
 						c == '+' ||
 						c == '/' ||
