@@ -82,7 +82,7 @@ namespace Milavel.General.ComFramework.Utils {
 				Type type = item.Value.GetType();
 
 				string result1 = string.Format("{0}", item.Value);
-				if (type.FullName == typeof(string).FullName) result1 = string.Format("'{0}'", item.Value);
+				if (type.FullName == typeof(string).FullName) result1 = string.Format("'{0}'", item.Value.ToString().Replace("'", "''"));
 				if (type.FullName == typeof(int).FullName) result1 = string.Format("{0}", item.Value);
 				if (type.FullName == typeof(DateTime).FullName) result1 = string.Format("'{0}'", item.Value);
 				if (type.FullName == typeof(double).FullName) result1 = string.Format("{0}", item.Value);
@@ -109,7 +109,7 @@ namespace Milavel.General.ComFramework.Utils {
 				string result1 = string.Format("{0}", item.Value);
 				try {
 					var type = item.Value.GetType();
-					if (type.FullName == typeof(string).FullName) result1 = string.Format("'{0}'", item.Value);
+					if (type.FullName == typeof(string).FullName) result1 = string.Format("'{0}'", item.Value.ToString().Replace("'", "''"));
 					if (type.FullName == typeof(int).FullName) result1 = string.Format("{0}", item.Value);
 					if (type.FullName == typeof(DateTime).FullName) result1 = string.Format("'{0}'", item.Value);
 					if (type.FullName == typeof(Double).FullName) result1 = string.Format("{0}", item.Value);
