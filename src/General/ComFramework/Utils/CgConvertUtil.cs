@@ -424,7 +424,7 @@ namespace Milavel.General.ComFramework.Utils
 			string nn = "";
 			string ss = "";
 
-			if (false == CgStringUtil.IsNE(dateTime))
+			if (false == CgStringUtil.IsNE(dateTime) && dateTime.Length >= 14)
 			{
 				yyyy = dateTime.Substring(0, 4);
 				mm = dateTime.Substring(4, 2);
@@ -453,7 +453,7 @@ namespace Milavel.General.ComFramework.Utils
 			string nn = "";
 			string ss = "";
 
-			if (false == CgStringUtil.IsNE(dateTime))
+			if (false == CgStringUtil.IsNE(dateTime) && dateTime.Length >= 19)
 			{
 				yyyy = dateTime.Substring(0, 4);
 				mm = dateTime.Substring(5, 2);
@@ -482,7 +482,7 @@ namespace Milavel.General.ComFramework.Utils
 			string ss = "";
 			string zzz = "";
 
-			if (false == CgStringUtil.IsNE(dateTime))
+			if (false == CgStringUtil.IsNE(dateTime) && dateTime.Length >= 23)
 			{
 				yyyy = dateTime.Substring(0, 4);
 				mm = dateTime.Substring(5, 2);
