@@ -38,7 +38,7 @@ namespace Milavel.General.ComFramework.Utils
 		/// <param name="key">キー(キー長が8～24文字のいずれか任意の長さ)</param>
 		/// <param name="target">参照オブジェクト</param>
 		/// <param name="encoding">エンコーディング</param>
-		/// <returns>成功：暗号文、失敗：元文字列</returns>
+		/// <returns>成功：暗号文、失敗：null</returns>
 		/// <remarks>
 		/// 暗号化前文字列を、8～24のいずれかの長さの任意のキー値で暗号化します。
 		/// 同じ任意キー値で、DecryptBy3Des関数を使用することで復号化できます。
@@ -47,7 +47,7 @@ namespace Milavel.General.ComFramework.Utils
 		/// </remarks>
 		public static string EncryptBy3Des(string key, string target, Encoding encoding)
 		{
-			string result = target;
+			string result = null;
 
 			try
 			{
@@ -78,7 +78,7 @@ namespace Milavel.General.ComFramework.Utils
 			}
 			catch (Exception)
 			{
-				result = target;
+				result = null;
 			}
 
 			return result;
