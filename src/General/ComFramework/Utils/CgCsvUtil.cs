@@ -234,7 +234,7 @@ namespace Milavel.General.ComFramework.Utils
 			else
 			{
 				result = text2.ToString();
-				if (result.IndexOf(",") != -1)
+				if (result.IndexOf(",") != -1 || result.IndexOf("\n") != -1 || result.IndexOf("\r") != -1)
 				{
 					result = "\"" + result + "\"";
 				}
