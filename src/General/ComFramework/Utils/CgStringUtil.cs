@@ -228,7 +228,7 @@ namespace Milavel.General.ComFramework.Utils
         return false;
       }
 
-      const string regEx = @"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*";
+      const string regEx = @"\A\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*\z";
       var regExObj = new Regex(regEx);
       return regExObj.IsMatch(target);
     }
@@ -325,7 +325,7 @@ namespace Milavel.General.ComFramework.Utils
         return isAllow;
       }
 
-      var rex = new Regex(@"(https?|ftp)(:\/\/[-_.!~*\'()a-zA-Z0-9;\/?:\@&=+\$,%#]+)");
+      var rex = new Regex(@"\A(https?|ftp)(:\/\/[-_.!~*\'()a-zA-Z0-9;\/?:\@&=+\$,%#]+)\z");
       var mc = rex.Match(target);
       return mc.Success;
     }
