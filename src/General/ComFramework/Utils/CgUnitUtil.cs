@@ -39,7 +39,7 @@ namespace Milavel.General.ComFramework.Utils
       var percentage = ToPercentage(max, value);
       // Maps value within 0..max to a percentage, then places that percentage inside the given
       // section of the 0-100 scale.
-      percentage = ToPercentage(sectionCount, section, percentage);
+      percentage = ToPercentageWithSection(sectionCount, section, percentage);
 
       return percentage;
     }
