@@ -42,9 +42,9 @@ namespace Milavel.General.WinFramework.Utils
             var defItem = (item + 7) * cmb.ItemHeight;
 
             // リストの高さ
-            var hei1 = (item + 7) * cmb.Items.Count;
+            var hei1 = cmb.ItemHeight * cmb.Items.Count;
 
-            // With item 3, ItemHeight 15 and 5 entries: limit is 150, list height is 50, so 50 is
+            // With item 3, ItemHeight 15 and 5 entries: limit is 150, list height is 75, so 75 is
             // used.
             int height = Int32.MinValue;
 
