@@ -105,7 +105,7 @@ namespace Milavel.Solution.Common.Framework.Configurations.Operations
 		/// </remarks>
 		public override object Clone()
 		{
-			// BackColor is not copied by the clone, so the copy starts with a null color.
+			// BackColor is copied by the clone from the source.
 			return new CcSystemSection(this);
 		}
 
@@ -118,7 +118,7 @@ namespace Milavel.Solution.Common.Framework.Configurations.Operations
 
 		private void CloneInstance(CcSystemSection source)
 		{
-
+			_backColor = source._backColor;
 		}
 	}
 }
