@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -184,7 +185,13 @@ namespace OperationReport.Tests
             File.WriteAllText(Path.Combine(office, "001_山田", "a.xlsx"), "a");
             Directory.CreateDirectory(Path.Combine(office, "001_山田_削除済み"));
             File.WriteAllText(Path.Combine(office, "001_山田_削除済み", "old.xlsx"), "old");
+            // 003's folder cannot be merged: its deleted folder holds a file named like its subfolder.
+            Directory.CreateDirectory(Path.Combine(office, "003_佐藤", "2024"));
+            File.WriteAllText(Path.Combine(office, "003_佐藤", "2024", "b.xlsx"), "b");
+            Directory.CreateDirectory(Path.Combine(office, "003_佐藤_削除済み"));
+            File.WriteAllText(Path.Combine(office, "003_佐藤_削除済み", "2024"), "in the way");
             string[] numbers = null;
+            var messages = new List<string>();
 
             TestSupport.Start(form =>
             {
@@ -195,6 +202,11 @@ namespace OperationReport.Tests
                 var delete = TestSupport.Field<Button>(form, "_btnNumberDelete");
                 TestSupport.Raise(form, "_btn_Click", delete, EventArgs.Empty);
                 numbers = TestSupport.Field<ComboBox>(form, "_cmbNumber").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                TestSupport.Field<ComboBox>(form, "_cmbNumber").Text = "003";
+                using (TestSupport.CloseMessageBoxes(messages))
+                {
+                    TestSupport.Raise(form, "_btn_Click", delete, EventArgs.Empty);
+                }
                 form.Close();
             });
 
@@ -203,6 +215,8 @@ namespace OperationReport.Tests
             Assert.True(File.Exists(Path.Combine(office, "001_山田_削除済み", "old.xlsx")));
             Assert.DoesNotContain("001", numbers);
             Assert.Contains("003", numbers);
+            Assert.True(File.Exists(Path.Combine(office, "003_佐藤", "2024", "b.xlsx")));
+            Assert.Contains("削除に失敗しました。\n\r", messages);
         }
     }
 }

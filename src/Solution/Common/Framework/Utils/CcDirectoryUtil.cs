@@ -63,14 +63,14 @@ namespace Milavel.Solution.Common.Framework.Utils {
                     string wS = wDi.FullName + @"\" + di.Name;
                     // Subfolders go through MoveTo as well, so each one either moves whole or
                     // merges into an existing one.
-                    result = MoveTo( di.FullName, wS, update );
+                    result = MoveTo( di.FullName, wS, update ) && result;
                 }
 
                 // 削除
-                result = CgDirectoryUtil.Delete( source );
+                if( result ) { result = CgDirectoryUtil.Delete( source ); }
 
-                // After merging, the source is deleted, and the returned value is the result of
-                // that delete.
+                // After merging, the source is deleted only when every subfolder moved, and the
+                // returned value is the result of that delete.
                 return result;
             }
         }
