@@ -91,7 +91,7 @@ namespace Milavel.Solution.Common.Framework.Utils
 		/// </summary>
 		public static long GetRiffEndPos(FileStream fs, string name)
 		{
-			int prev = 0;
+			int prev = (int)fs.Position;
 			
 			while (fs.Position <= fs.Length)
 			{
@@ -115,7 +115,7 @@ namespace Milavel.Solution.Common.Framework.Utils
 						break;
 					}
 
-					fs.Seek(cksize, SeekOrigin.Current);
+					fs.Seek(cksize + (cksize & 1), SeekOrigin.Current);
 					prev = (int)fs.Position;
 				}
 			}
