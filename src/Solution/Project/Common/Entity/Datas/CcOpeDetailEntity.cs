@@ -12,14 +12,14 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
     public class CcOpeDetailEntity : AcEntity, IcOpeDetailEntity
     {
         /// <summary>
-        /// This field is neither reset in InitializeInstance nor copied in CloneInstance.
+        /// This field is not reset in InitializeInstance.
         /// </summary>
         private int _routeNo;
         private DateTime _startTime;
         private DateTime _endTime;
         /// <summary>
         /// The trip's maximum G value as preformatted text, used only for HTML display.
-        /// CloneInstance does not copy it.
+        /// CloneInstance copies it.
         /// </summary>
         private string _gSensor;
         private int _accelCount;        // 急加速回数
@@ -31,8 +31,7 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         private int _shockEventCount;   // 衝撃検出回数
         private int _emergencyStopCount;  // 緊急録画停止回数
         /// <summary>
-        /// These speed fields are not reset or copied by InitializeInstance or CloneInstance, so a
-        /// clone has zero speeds.
+        /// These speed fields are not reset by InitializeInstance.
         /// </summary>
         private double _averageSpeed;     // 平均速度
         private int _maxSpeed;            // 最高速度
@@ -78,8 +77,8 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         /// <param name="source">複製対象</param>
         public CcOpeDetailEntity(CcOpeDetailEntity source) : base(source)
         {
-            // Copies only the counters, times and mileage; the route number, start and end times,
-            // G-sensor text and speeds stay at their field defaults.
+            // Copies the route number, start and end times, G-sensor text, counters, times,
+            // speeds and mileage.
             CloneInstance(source);
         }
 
@@ -439,8 +438,14 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         /// <param name="source">クローンを生成する対象</param>
         private void CloneInstance(CcOpeDetailEntity source)
         {
-            // Only the fields listed below are copied, so a clone does not keep the route, the
-            // time span, the G-sensor text or the speeds.
+            // All fields listed below are copied, including the route, the time span, the
+            // G-sensor text and the speeds.
+            _routeNo = source.RouteNo;
+            _startTime = source.StartTime;
+            _endTime = source.EndTime;
+            _gSensor = source.GSensor;
+            _averageSpeed = source.AverageSpeed;
+            _maxSpeed = source.MaxSpeed;
             _accelCount = source.AccelCount;
             _handleCount = source.HandleCount;
             _brakeCount = source.BrakeCount;
