@@ -70,8 +70,7 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         /// <param name="source">複写元</param>
         public CcOperationEntity(CcOperationEntity source)
             : base( source ) {
-            // Copies the date, event counts, mileage and detail list only. Start and end times,
-            // speeds, times and the long-drive fields keep their default values.
+            // Copies all values; the detail entries are copied into a new list.
             CloneInstance( source );
         }
         /// <summary>
@@ -266,9 +265,11 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         public List<IcOpeDetailEntity> OpeDetailList {
             get { return _opeDetailList; }
             set {
-                // Clears the list currently held before the new one is taken. Anyone else holding
+                // Clears the list currently held before a different one is taken. Anyone else holding
                 // that list sees it emptied.
-                DisposeOpeDetailList();
+                if( ! object.ReferenceEquals( _opeDetailList, value ) ) {
+                    DisposeOpeDetailList();
+                }
                 _opeDetailList = value;
             }
         }
@@ -398,6 +399,18 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         /// <param name="source"></param>
         private void CloneInstance(CcOperationEntity source) {
             _date = source.Date;               // 日付
+            _startTime = source.StartTime;     // 開始時刻
+            _endTime = source.EndTime;         // 終了時刻
+            _gSensor = source.GSensor;
+            _averageSpeed = source.AverageSpeed;
+            _maxSpeed = source.MaxSpeed;
+            _drivetime = source.DriveTime;
+            _activetime = source.ActiveTime;
+            _longDriveTime = source.LongDriveTime;
+            _longDriveRouteNo = source.LongDriveRouteNo;
+            _bussinessTime = source.BussinessTime;
+            _workingTime = source.WorkingTime;
+            _idlingTime = source.IdlingTime;
             _accelCount = source.AccelCount;        // 加速回数
             _handleCount = source.HandleCount;       // ハンドル回数
             _brakeCount = source.BrakeCount;        // ブレーキ回数
@@ -408,9 +421,9 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
             _shockEventCount = source.ShockEventCount;   // 衝撃イベント回数
             _emergencyStopCount = source.EmergencyStopCount;// 緊急停止回数
             _mileage = source.Mileage;
-            // Shares the source's detail list instance, so disposing either entity clears it for
-            // both.
-            _opeDetailList = source.OpeDetailList;
+            // Copies the source's detail entries into a new list, so disposing either entity
+            // leaves the other's list intact.
+            _opeDetailList = ( source.OpeDetailList == null ) ? null : new List<IcOpeDetailEntity>( source.OpeDetailList );
         }
         /// <summary>
         /// インスタンスを終了する
