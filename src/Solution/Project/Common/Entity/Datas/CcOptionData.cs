@@ -81,7 +81,7 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         /// インスタンスを初期化する
         /// </summary>
         private void InitializeInstance() {
-            // Both parts start as null, and CalcRecord and ToString read them without checking.
+            // Both parts start as null, and CalcRecord reads them without checking.
             _gpsData = null;
             _accelerationData = null;
         }
@@ -90,10 +90,9 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         /// </summary>
         /// <param name="source"></param>
         private void CloneInstance(CcOptionData source) {
-            // The copy holds the same GPS and acceleration instances as the source. Disposing one
-            // of them releases the data that both use.
-            _gpsData = source.GpsData;
-            _accelerationData = source.AccelerationData;
+            // The copy holds its own clones of the GPS and acceleration instances of the source.
+            _gpsData = source.GpsData == null ? null : (IcGpsData)source.GpsData.Clone();
+            _accelerationData = source.AccelerationData == null ? null : (IcAccelerationData)source.AccelerationData.Clone();
         }
         /// <summary>
         /// インスタンスを終了する
@@ -108,11 +107,10 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         /// </summary>
         /// <returns></returns>
         public override string ToString() {
-            // Needs both the GPS and the acceleration data to be set, or the call throws
-            // NullReferenceException.
+            // A part that is not set adds no text.
             string rText = "付加情報:\n";
-            rText += _gpsData.ToString();
-            rText += _accelerationData.ToString();
+            rText += _gpsData;
+            rText += _accelerationData;
             return rText;
         }
     }
