@@ -257,9 +257,11 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         public List<IcOptionData> OptionList {
             get { return _optionList; }
             set {
-                // Clears the current list before the new one is taken. Any other holder of the
-                // same list instance sees it emptied.
-                DisposeOptionList();
+                // Clears the current list before a different one is taken. Any other holder of
+                // that list instance sees it emptied.
+                if( ! object.ReferenceEquals( _optionList, value ) ) {
+                    DisposeOptionList();
+                }
                 _optionList = value;
             }
         }
@@ -437,6 +439,9 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
         private void CloneInstance(CcRecordEntity source) {
             //データファイル名
             _dataFile = source.DataFile;
+            //動画ファイル名
+            _movieFile = source.MovieFile;
+            _subMovieFile = source.SubMovieFile;
             //データモデル
             _dataModel = source.DataModel;
             //記録時間
@@ -448,9 +453,9 @@ namespace Milavel.Solution.Project.Common.Entity.Datas {
             //データ種別
             _dataType = source.DataType;
             // デバイス情報
-            _deviceInfo = source.DeviceInfo;
+            _deviceInfo = source.DeviceInfo == null ? null : (IcDeviceInfo)source.DeviceInfo.Clone();
             //デバイス・オプションリスト
-            _optionList = source._optionList;
+            _optionList = source._optionList == null ? null : new List<IcOptionData>(source._optionList);
 
             //収集記録
             _start = source.StartTime;
