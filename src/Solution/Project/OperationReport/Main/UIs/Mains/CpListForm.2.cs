@@ -423,12 +423,9 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 				}
 				catch
 				{
-					// A SaveAs exception counts as failure only when no file exists at path
-					// afterwards.
-					if (!CgFileUtil.IsExists(path))
-					{
-						res = false;
-					}
+					// A SaveAs exception counts as failure, even when an older file exists at
+					// path.
+					res = false;
 				}
 			}
 			catch (Exception e)
@@ -453,9 +450,9 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 							Marshal.FinalReleaseComObject(excelObjects[item]);
 							break;
 						case EcExcelObj.Book:
-							// Close the book without releasing it here, since the Book wrapper is
-							// not passed to FinalReleaseComObject.
+							// Close the book before its wrapper is released.
 							excelObjects[item].Close();
+							Marshal.FinalReleaseComObject(excelObjects[item]);
 							break;
 						default:
 							Marshal.FinalReleaseComObject(excelObjects[item]);
