@@ -935,9 +935,9 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains {
                 int t_total = ent.OpeDetailList.Count;
                 // Each entity takes one grid row per block of _REPORT_ROW_DETAIL_NUM work details,
                 // using ceiling division. With 45 details and 20 per row, (45 + 19) / 20 = 3 rows.
-                // An entity with no details gets no row at all, so its date and summary never
-                // appear in the grid.
-                for(int k = 0, l = (t_total + this._REPORT_ROW_DETAIL_NUM - 1) / this._REPORT_ROW_DETAIL_NUM; k < l; ++k) {
+                // An entity with no details still gets one row, so its date and summary appear in
+                // the grid.
+                for(int k = 0, l = Math.Max(1, (t_total + this._REPORT_ROW_DETAIL_NUM - 1) / this._REPORT_ROW_DETAIL_NUM); k < l; ++k) {
                     this.AddOpeRouteGridRow(ent, k);
                 }
             });
