@@ -152,9 +152,9 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
             set
             {
                 var values = value;
-                // The value is taken before the old list is released, so assigning the same list
-                // instance back clears it and then stores the emptied list.
-                this.DisposeDriverList();
+                // The old list is released only when a different list instance is assigned.
+                if (false == Object.ReferenceEquals(this._driverList, values))
+                    this.DisposeDriverList();
 
                 this._driverList = values;
             }
@@ -309,7 +309,8 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
                 var values = value;
                 // Assigning a new list clears and drops the previous one, and any other holder of
                 // that old list will see it empty.
-                this.DisposeRecordList();
+                if (false == Object.ReferenceEquals(this._recordList, values))
+                    this.DisposeRecordList();
 
                 this._recordList = values;
             }
@@ -325,7 +326,8 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
             {
                 var values = value;
                 // The same replace-and-clear rule applies to the operation list.
-                this.DisposeOperationList();
+                if (false == Object.ReferenceEquals(this._operationList, values))
+                    this.DisposeOperationList();
 
                 this._operationList = values;
             }
