@@ -194,6 +194,8 @@ namespace OperationReport.Tests
         public void ViewerSavedFolderHoldsMoviesAndDataSideBySide()
         {
             string root = NewFolder();
+            // A clip of no known model, which the folder may list before the recordings.
+            Touch(Path.Combine(root, "CLIP0001M.MOV"));
             Touch(Path.Combine(root, "NORM-240315-080000-000001M.MOV"));
             Write(Path.Combine(root, "NORM-240315-080000-000001D.ADA"),
                 Block("CSMDAT", Device(26), DefaultItems(Events(100))), 0, 0);

@@ -392,6 +392,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 						}
 					}
 				}
+				ret = true;
 			}
 
 			return ret;
@@ -738,10 +739,12 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 
 						// An unknown model marks failure but keeps looping. dataModel stays
 						// UNDEFINE, so the next file is tried again by GetModelFromFilepath.
+						// A later file with a known model clears the failure again.
 						default:
 							ret = false;
 							continue;
 					}
+					ret = true;
 
 					if(!mc.Success)
 					{
@@ -992,11 +995,12 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 
 							break;
 						// A file matching neither pattern leaves dataModel at UNDEFINE. That sets
-						// ret false, but later files can still define the model and reset nothing.
+						// ret false, but later files can still define the model and set it true again.
 						default:
 							ret = false;
 							continue;
 					}
+					ret = true;
 
 					// 最小、最大の値を求める
 					if(!CgInstanceUtil.IsNull(entity))
