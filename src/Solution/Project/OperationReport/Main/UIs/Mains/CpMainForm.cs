@@ -689,6 +689,12 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
             worker.ReportProgress(0, ("読込中です...\n\r"));
 
             bool rtn = UILogic.GetRecordData(UIData, ref errMsg);
+            // A cancel asked for while the records were read ends the work here.
+            if (worker.CancellationPending)
+            {
+                e.Cancel = true;
+                return;
+            }
             if (rtn)
             {
                 worker.ReportProgress(80, ("解析中です...\n\r"));

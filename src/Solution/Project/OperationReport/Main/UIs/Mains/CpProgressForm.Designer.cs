@@ -45,7 +45,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
             // 
             // _btnCancel
             // 
-            this._btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this._btnCancel.DialogResult = System.Windows.Forms.DialogResult.None;
             this._btnCancel.Font = new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this._btnCancel.Location = new System.Drawing.Point(71, 109);
             this._btnCancel.Name = "_btnCancel";
