@@ -7,7 +7,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
     public partial class CpProgressForm : Form
     {
         /// <summary>
-        /// _result is never assigned in the code shown, so Result always returns null.
+        /// _result holds the work's output once it completes successfully.
         /// </summary>
         private object _argument = null;
         private object _result = null;
@@ -69,6 +69,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
             }
             else
             {
+                _result = e.Result;
                 this.DialogResult = DialogResult.OK;
             }
 
