@@ -92,8 +92,10 @@ namespace Microsoft.Web.WebView2.Core
 
     public class CoreWebView2WebMessageReceivedEventArgs : EventArgs
     {
-        internal CoreWebView2WebMessageReceivedEventArgs(string webMessageAsJson) { WebMessageAsJson = webMessageAsJson; }
-        public string WebMessageAsJson { get; private set; }
+        private readonly string _webMessage;
+        internal CoreWebView2WebMessageReceivedEventArgs(string webMessage) { _webMessage = webMessage; }
+        /// <summary>The text that the page posted.</summary>
+        public string TryGetWebMessageAsString() { return _webMessage; }
     }
 }
 

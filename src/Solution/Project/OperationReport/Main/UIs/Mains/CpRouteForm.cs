@@ -5,9 +5,11 @@ using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Milavel.General.ComFramework.Files;
 using Milavel.General.ComFramework.Utils;
 using Milavel.General.WinFramework.Utils;
 
@@ -352,7 +354,6 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
                 //Webの画面更新中にUi更新すると初期化が未完のため、指定時間待機後に後処理を実行
                 _condition.Signal();
                 Thread.Sleep(1);
-                _condition.Reset();
             }
         }
 
@@ -361,7 +362,15 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
         /// </summary>
         private void _wv_WebMessageReceived(object sender, CoreWebView2WebMessageReceivedEventArgs e)
         {
-            var path = e.WebMessageAsJson;
+            var path = e.TryGetWebMessageAsString();
+            // Only a recording of the records read is opened; the page sends nothing else.
+            var isRecording = CgFileUtil.IsExists(path) && UIData.RecordList
+                .SelectMany(r => new[] { r.MovieFile, r.SubMovieFile, r.DataFile })
+                .Any(f => CgFileUtil.IsExists(f) && CgFileUtil.IsPathEquals(Path.GetFullPath(f), Path.GetFullPath(path)));
+            if (!isRecording)
+            {
+                return;
+            }
             var proc = System.Diagnostics.Process.Start(path);
         }
         #region UIEventから直接実行する処理
@@ -380,6 +389,10 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
         {
             // メッセージを受け取る準備
             // javascriptのwindow.external.invokewindow.external.notifyの呼び出し後の処理
+            if (_wvRoute == null || _wvRoute.CoreWebView2 == null)
+            {
+                return;
+            }
             _wvRoute.CoreWebView2.WebMessageReceived += _wv_WebMessageReceived;
             // WebViewの画面処理完了後の処理
             _wvRoute.CoreWebView2.NavigationCompleted += _wvRoute_NavigationCompleted;
@@ -389,6 +402,10 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 
         private void RemoveRouteWebViewControl()
         {
+            if (_wvRoute == null || _wvRoute.CoreWebView2 == null)
+            {
+                return;
+            }
             _wvRoute.CoreWebView2.WebMessageReceived -= _wv_WebMessageReceived;
             _wvRoute.CoreWebView2.NavigationCompleted -= _wvRoute_NavigationCompleted;
             _wvRoute.CoreWebView2.NavigationStarting -= _wvRoute_NavigationStarting;
@@ -424,6 +441,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
             _webState = EpWebViewState.NavigateStart;
             try
             {
+                _condition.Reset();
                 _wvRoute.CoreWebView2.NavigateToString(document);
 
                 //Webの画面更新中にUi更新すると初期化が未完のため、指定時間待機後に後処理を実行
@@ -464,6 +482,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
                     // File指定の時は相対パス指定は未対応
                     var Source = new Uri(System.IO.Directory.GetCurrentDirectory() + "/temp.html");
 
+                    _condition.Reset();
                     _wvRoute.CoreWebView2.Navigate(Source.AbsoluteUri);
 
                     //Webの画面更新中にUi更新すると初期化が未完のため、指定時間待機後に後処理を実行
@@ -645,7 +664,10 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
 
         private void ScrollFirstIndexRouteGrid()
         {
-            _dgvRoute.FirstDisplayedScrollingRowIndex = (int)(_DGV_ROUTE_COL_IDX_START);
+            if (_dgvRoute.Rows.Count > 0)
+            {
+                _dgvRoute.FirstDisplayedScrollingRowIndex = (int)(_DGV_ROUTE_COL_IDX_START);
+            }
         }
 
         #endregion
