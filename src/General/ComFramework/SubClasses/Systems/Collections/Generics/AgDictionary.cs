@@ -98,8 +98,7 @@ namespace Milavel.General.ComFramework.SubClasses.Systems.Collections.Generics
 
     public virtual bool Remove(KeyValuePair<TKey, TValue> item)
     {
-      // Removes by key only; the value in item is not compared.
-      return _dictionary.Remove(item.Key);
+      return ((ICollection<KeyValuePair<TKey, TValue>>)_dictionary).Remove(item);
     }
 
     public virtual bool Remove(TKey key)
@@ -132,9 +131,7 @@ namespace Milavel.General.ComFramework.SubClasses.Systems.Collections.Generics
     {
 
       var hasKey = _dictionary.ContainsKey(item.Key);
-      // Key and value are checked separately, so a pair is reported present when the value sits
-      // under a different key. ContainsValue is a linear scan.
-      var hasValue = _dictionary.ContainsValue(item.Value);
+      var hasValue = hasKey && EqualityComparer<TValue>.Default.Equals(_dictionary[item.Key], item.Value);
 
       return hasKey && hasValue;
     }
