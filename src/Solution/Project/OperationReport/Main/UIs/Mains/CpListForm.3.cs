@@ -79,13 +79,11 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains {
                     CcExcelUtil.SetCellBorder(objs[EcExcelObj.Sheet], 1, 1, row - 1, col - 1);
 
                     try {
-                        // If SaveAs throws, the export still counts as a success whenever a file
-                        // already exists at the path.
+                        // If SaveAs throws, the export fails, even when an older file exists at
+                        // the path.
                         objs[EcExcelObj.Book].SaveAs(path);
                     } catch {
-                        if (!CgFileUtil.IsExists(path)) {
-                            isOK = false;
-                        }
+                        isOK = false;
                     }
                 } catch (Exception exp) {
                     CgMsgBoxUtil.ShowError(CcConstUtil.APP_NAME, exp.Message);
@@ -102,9 +100,9 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains {
                                 Marshal.FinalReleaseComObject(objs[key]);
                                 break;
                             case EcExcelObj.Book:
-                                // The workbook is closed here but not passed to
-                                // FinalReleaseComObject.
+                                // The workbook is closed before its wrapper is released.
                                 objs[key].Close();
+                                Marshal.FinalReleaseComObject(objs[key]);
                                 break;
                             default:
                                 Marshal.FinalReleaseComObject(objs[key]);
