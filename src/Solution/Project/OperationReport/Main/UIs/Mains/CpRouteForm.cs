@@ -364,9 +364,14 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains
         {
             var path = e.TryGetWebMessageAsString();
             // Only a recording of the records read is opened; the page sends nothing else.
-            var isRecording = CgFileUtil.IsExists(path) && UIData.RecordList
+            if (!CgFileUtil.IsExists(path))
+            {
+                return;
+            }
+            var fullPath = Path.GetFullPath(path);
+            var isRecording = UIData.RecordList
                 .SelectMany(r => new[] { r.MovieFile, r.SubMovieFile, r.DataFile })
-                .Any(f => CgFileUtil.IsExists(f) && CgFileUtil.IsPathEquals(Path.GetFullPath(f), Path.GetFullPath(path)));
+                .Any(f => !CgStringUtil.IsNE(f) && CgFileUtil.IsPathEquals(Path.GetFullPath(f), fullPath));
             if (!isRecording)
             {
                 return;
