@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
@@ -46,6 +47,14 @@ namespace OperationReport.Tests
                 BinaryWriter.Close();
                 return true;
             }
+        }
+
+        /// <summary>Another serializable type, which notes each time it is restored.</summary>
+        [Serializable]
+        private class Restored
+        {
+            public static bool WasRestored;
+            [OnDeserialized] private void OnRestored(StreamingContext context) { WasRestored = true; }
         }
 
         [Fact]
@@ -207,6 +216,13 @@ namespace OperationReport.Tests
                 Assert.Equal(new List<string> { "x", "y" }, CgBase64Util.ToObject<List<string>>(Convert.ToBase64String(ms.ToArray())));
             }
             Assert.Null(CgBase64Util.ToObject<List<string>>("not base64"));
+            using (var ms = new MemoryStream())
+            {
+                // Data of another type is refused before any of it is restored.
+                new BinaryFormatter().Serialize(ms, new Restored());
+                Assert.Null(CgBase64Util.ToObject<List<string>>(Convert.ToBase64String(ms.ToArray())));
+                Assert.False(Restored.WasRestored);
+            }
 
             Assert.Equal("e10adc3949ba59abbe56e057f20f883e", CgCryptographyUtil.GetMD5("123456", Encoding.ASCII));
             string secret = CgCryptographyUtil.EncryptBy3Des("key-of-twenty-four-byte", "運行データ", Encoding.UTF8);

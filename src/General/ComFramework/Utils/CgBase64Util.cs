@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace Milavel.General.ComFramework.Utils {
@@ -17,7 +18,7 @@ namespace Milavel.General.ComFramework.Utils {
 				byte[] bytary = System.Convert.FromBase64String(base64);
 				using (var ms = new MemoryStream(bytary)) {
 					// 復元
-					var bf = new BinaryFormatter();
+					var bf = new BinaryFormatter { Binder = new CgTypeBinder(typeof(T)) };
 					var temp = bf.Deserialize(ms);
 					bf = null;
 
@@ -28,6 +29,22 @@ namespace Milavel.General.ComFramework.Utils {
 			}
 
 			return result;
+		}
+
+		/// <summary>
+		/// 復元する型 だけ を許し、ほかの型 のデータ は復元前に例外とします。
+		/// </summary>
+		private sealed class CgTypeBinder : SerializationBinder {
+			private readonly Type _type;
+
+			public CgTypeBinder(Type type) {
+				_type = type;
+			}
+
+			public override Type BindToType(string assemblyName, string typeName) {
+				if (typeName != _type.FullName) throw new SerializationException(typeName);
+				return _type;
+			}
 		}
 	}
 }
