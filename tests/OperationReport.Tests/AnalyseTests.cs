@@ -171,7 +171,10 @@ namespace OperationReport.Tests
             var block = Block("CSODAT", ("V1.0.0.0" + "0500" + "0800" + "1200" + "0300" + "WH").PadRight(35), items);
             Write(Path.Combine(root, "20240315_001", "001_080000NOR_F.mp4"), block, 64, 64 + 91049);
 
-            AssertDay(Analyse(root, EcDataModel.HDR362));
+            var data = new CpMainData();
+            AssertDay(Analyse(root, EcDataModel.HDR362, data));
+            Assert.Equal(EcHdrWdr.Wdr, data.RecordList[0].DeviceInfo.HdrWdr);
+            Assert.Equal(EcImageQuality.High, data.RecordList[0].DeviceInfo.Quality);
         }
 
         [Fact]

@@ -580,7 +580,7 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains {
         }
 
         CcDeviceInfo CreateDeviceInfoHdr362(byte[] bytes) {
-            // HDR362 layout has an 8-byte version. Note that byte 23 here falls inside the
+            // HDR362 layout has an 8-byte version, then the HDR/WDR and quality bytes follow the
             // emergency stop field read from 20 to 23.
             var entity = new CcDeviceInfo {
                 Version = bytes.ToAsciiString(0, 8),
@@ -588,8 +588,8 @@ namespace Milavel.Solution.Project.OperationReport.Main.UIs.Mains {
                 ShockDetectFR = bytes.ToAsciiInt(12, 4),
                 ShockDetectTB = bytes.ToAsciiInt(16, 4),
                 EmergentStop = bytes.ToAsciiInt(20, 4),
-                HdrWdr = (EcHdrWdr)bytes[23],
-                Quality = (EcImageQuality)bytes[24],
+                HdrWdr = (EcHdrWdr)bytes[24],
+                Quality = (EcImageQuality)bytes[25],
 
             };
             return entity;
