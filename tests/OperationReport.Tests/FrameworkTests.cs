@@ -164,6 +164,7 @@ namespace OperationReport.Tests
             Assert.False(CgStringUtil.IsDigit("01a3", 4, false));
             Assert.True(CgStringUtil.IsMailAddress("taro@example.jp", 50, false));
             Assert.False(CgStringUtil.IsMailAddress("taro.example.jp", 50, false));
+            Assert.Equal("0A41", CgStringUtil.ToHexString("\nA", Encoding.ASCII));
 
             Assert.Equal(12, CgConvertUtil.ToInt("12", 0));
             Assert.Equal(-1, CgConvertUtil.ToInt("x", -1));

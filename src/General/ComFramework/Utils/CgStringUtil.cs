@@ -577,9 +577,9 @@ namespace Milavel.General.ComFramework.Utils
         buff = encoding.GetBytes(target);
         for (var i = 0; i < buff.Length; i++)
         {
-          // "X1" pads nothing, so byte 0x0A gives "A" and 0x1A gives "1A"; output is ambiguous to
-          // parse back. An empty string yields null, not "".
-          ret += buff[i].ToString("X1");
+          // "X2" keeps each byte at two digits, so byte 0x0A gives "0A" and 0x1A gives "1A". An
+          // empty string yields null, not "".
+          ret += buff[i].ToString("X2");
         }
       }
       catch (Exception)
