@@ -183,6 +183,10 @@ namespace OperationReport.Tests
             var pairs = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>("@id", 7) };
             Assert.Contains("@id", CgCollectionUtil.ToKeyValueString(pairs));
             Assert.Contains("7", CgCollectionUtil.ToKeyValueString(pairs));
+            // Declared types keep the fraction of 1.5 and 1.25.
+            pairs.Add(new KeyValuePair<string, object>("@rate", 1.5));
+            pairs.Add(new KeyValuePair<string, object>("@price", 1.25m));
+            Assert.Equal("DECLARE @id AS INT\r\nDECLARE @rate AS FLOAT\r\nDECLARE @price AS DECIMAL(3, 2)", CgCollectionUtil.ToDeclareParameterKey(pairs));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data.SqlTypes;
 
 namespace Milavel.General.ComFramework.Utils {
 	/// <summary>
@@ -56,9 +57,9 @@ namespace Milavel.General.ComFramework.Utils {
 					if (type.FullName == typeof(string).FullName) tmpName = "AS NVARCHAR(1000)";
 					if (type.FullName == typeof(int).FullName) tmpName = "AS INT";
 					if (type.FullName == typeof(DateTime).FullName) tmpName = "AS DATETIME";
-					if (type.FullName == typeof(Double).FullName) tmpName = "AS DECIMAL";
-					if (type.FullName == typeof(decimal).FullName) tmpName = "AS DECIMAL";
-					if (type.FullName == typeof(float).FullName) tmpName = "AS DECIMAL";
+					if (type.FullName == typeof(Double).FullName) tmpName = "AS FLOAT";
+					if (type.FullName == typeof(decimal).FullName) tmpName = string.Format("AS DECIMAL({0}, {1})", new SqlDecimal((decimal)item.Value).Precision, new SqlDecimal((decimal)item.Value).Scale);
+					if (type.FullName == typeof(float).FullName) tmpName = "AS REAL";
 				} catch {
 					tmpName = "NULL";
 				}
