@@ -266,6 +266,7 @@ namespace OperationReport.Tests
                     Assert.True(CgComboBoxUtil.SelectItem(combo, "002"));
                     Assert.Equal(1, combo.SelectedIndex);
                     Assert.False(CgComboBoxUtil.SelectItem(combo, "009"));
+                    Assert.False(CgComboBoxUtil.SelectItem(new ComboBox(), "001"));
 
                     grid.Rows[0].Visible = false;
                     Assert.Equal(1, CgDataGridViewUtil.GetVisibleFirstRowIndex(grid));

@@ -18,11 +18,11 @@ namespace Milavel.General.WinFramework.Utils
         public static bool SelectItem(ComboBox comboBox, string text)
         {
             // An exact, case-insensitive text match; with no match the first item is selected,
-            // which throws if the list is empty.
+            // or none if the list is empty.
             int textIdx = comboBox.FindStringExact(text);
             var result = textIdx >= 0;
 
-            comboBox.SelectedIndex = result ? textIdx : 0;
+            comboBox.SelectedIndex = result ? textIdx : (comboBox.Items.Count > 0 ? 0 : -1);
 
             return result;
         }
