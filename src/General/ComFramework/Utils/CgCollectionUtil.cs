@@ -58,7 +58,10 @@ namespace Milavel.General.ComFramework.Utils {
 					if (type.FullName == typeof(int).FullName) tmpName = "AS INT";
 					if (type.FullName == typeof(DateTime).FullName) tmpName = "AS DATETIME";
 					if (type.FullName == typeof(Double).FullName) tmpName = "AS FLOAT";
-					if (type.FullName == typeof(decimal).FullName) tmpName = string.Format("AS DECIMAL({0}, {1})", new SqlDecimal((decimal)item.Value).Precision, new SqlDecimal((decimal)item.Value).Scale);
+					if (type.FullName == typeof(decimal).FullName) {
+						var value = new SqlDecimal((decimal)item.Value);
+						tmpName = string.Format("AS DECIMAL({0}, {1})", value.Precision, value.Scale);
+					}
 					if (type.FullName == typeof(float).FullName) tmpName = "AS REAL";
 				} catch {
 					tmpName = "NULL";
